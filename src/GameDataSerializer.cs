@@ -84,13 +84,13 @@ ProtoWriter.EndSubItem(tmp0Token, writer);
 int tmp1 = obj.animationState;
 // Zero animation state, zero rotation and false flipped are not written; on read those fields stay
 // at their defaults, so round-trips keep the same values with fewer bytes.
-if (tmp1 != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+if (tmp1 != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 ProtoWriter.WriteInt32(tmp1, writer); }
 float tmp2 = obj.rotation;
 if (tmp2 != default(float)) { ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
 ProtoWriter.WriteSingle(tmp2, writer); }
 bool tmp3 = obj.flipped;
-if (tmp3 != default(bool)) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+if (tmp3 != default(bool)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 ProtoWriter.WriteBoolean(tmp3, writer); }
 }
 private static SerializerData.GhostData Read(SerializerData.GhostData obj, ProtoReader reader)
