@@ -44,8 +44,8 @@ public class GameDataSerializerTests
     [Fact]
     public void Vector3RoundTrips()
     {
-        var vector = new UnityEngine.Vector3 { x = 1f, y = -2.5f, z = 3.25f };
-        Assert.Equal(vector, Load<UnityEngine.Vector3>(Save(vector)));
+        var vector = new Vector3 { x = 1f, y = -2.5f, z = 3.25f };
+        Assert.Equal(vector, Load<Vector3>(Save(vector)));
     }
 
     [Fact]
