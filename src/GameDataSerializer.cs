@@ -155,7 +155,6 @@ ProtoWriter.WriteSingle(tmp3, writer);
 private static SerializerData.Timeline Read(SerializerData.Timeline obj, ProtoReader reader)
 {
 	int fieldNumber;
-bool runningImpl;
 while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch(fieldNumber)
 {
 case 1:
@@ -163,7 +162,6 @@ case 1:
     var tmp0 = obj._data;
     var z0 = tmp0;
     if(tmp0 == null) { tmp0 = new System.Collections.Generic.List<SerializerData.GhostData>(); }
-    runningImpl = true;
     fieldNumber = reader.FieldNumber;
     // Consecutive entries with the same field number are read in one pass; TryReadFieldHeader
     // consumes the next header only when it matches, so other fields fall back to the outer loop.
@@ -176,7 +174,7 @@ tmp1 = default(SerializerData.GhostData);
         tmp1 = Read(tmp1, reader);
         ProtoReader.EndSubItem(tmp1Token, reader);
     tmp0.Add(tmp1);
-    } while (runningImpl && reader.TryReadFieldHeader(fieldNumber));
+    } while (reader.TryReadFieldHeader(fieldNumber));
     // Only assigns the list back when a new one was created; if the existing list was filled in
     // place, the reference is already held by obj.
     z0 = ReferenceEquals(z0, tmp0) ? null : tmp0;
@@ -191,13 +189,12 @@ case 2:
     // layouts are accepted, so either encoding of the same list loads.
     if(reader.WireType != WireType.String)
     {
-       runningImpl = true;
         fieldNumber = reader.FieldNumber;
         do {
         float tmp3;
     tmp3 = reader.ReadSingle();
     tmp2.Add(tmp3);
-        } while (runningImpl && reader.TryReadFieldHeader(fieldNumber));
+        } while (reader.TryReadFieldHeader(fieldNumber));
     }
     else
     {
