@@ -20,22 +20,18 @@ ProtoWriter.WriteSingle(tmp2, writer);
 }
 private static UnityEngine.Vector3 Read(UnityEngine.Vector3 obj, ProtoReader reader)
 {
-	float num;
 	int fieldNumber;
 // Unknown field numbers are skipped, so data written with extra fields still loads.
 while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch(fieldNumber)
 {
 case 1:
-    num = reader.ReadSingle();
-    obj.x = num;
+    obj.x = reader.ReadSingle();
     break;          
 case 2:
-    num = reader.ReadSingle();
-    obj.y = num;
+    obj.y = reader.ReadSingle();
     break;          
 case 3:
-    num = reader.ReadSingle();
-    obj.z = num;
+    obj.z = reader.ReadSingle();
     break;          
 default:
     reader.SkipField();
@@ -54,17 +50,14 @@ ProtoWriter.WriteSingle(tmp1, writer);
 }
 private static UnityEngine.Vector2 Read(UnityEngine.Vector2 obj, ProtoReader reader)
 {
-	float num;
 	int fieldNumber;
 while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch(fieldNumber)
 {
 case 1:
-    num = reader.ReadSingle();
-    obj.x = num;
+    obj.x = reader.ReadSingle();
     break;          
 case 2:
-    num = reader.ReadSingle();
-    obj.y = num;
+    obj.y = reader.ReadSingle();
     break;          
 default:
     reader.SkipField();
@@ -95,7 +88,6 @@ ProtoWriter.WriteBoolean(tmp3, writer); }
 }
 private static SerializerData.GhostData Read(SerializerData.GhostData obj, ProtoReader reader)
 {
-	int num;
 	int fieldNumber;
 while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch(fieldNumber)
 {
@@ -108,16 +100,13 @@ case 1:
     obj.position = tmp0;
     break;          
 case 2:
-    num = reader.ReadInt32();
-    obj.animationState = num;
+    obj.animationState = reader.ReadInt32();
     break;          
 case 3:
-    float num2 = reader.ReadSingle();
-    obj.rotation = num2;
+    obj.rotation = reader.ReadSingle();
     break;          
 case 4:
-    bool tmp3 = reader.ReadBoolean();
-    obj.flipped = tmp3;
+    obj.flipped = reader.ReadBoolean();
     break;          
 default:
     reader.SkipField();
